@@ -107,13 +107,13 @@ public class Tasks : QDockingWindow {
 		if (!location.Contains(",")) {
 			return;
 		}
-		// Splits on every comma, so a file name containing a comma cuts the path short and shifts
-		// the line text into values[2].
+		// The line follows the last comma, so a file name may itself contain commas.
 		values = location.Split(new char[]{','});
-		file = values[0].Replace("File:", "");
-		// int.Parse throws FormatException if the part after the first comma, less "Line:", is not
-		// a plain number; there is no guard.
-		@line = int.Parse(values[1].Replace("Line:", ""));
+		file = string.Join(",", values, 0, values.Length - 1).Replace("File:", "");
+		// A line part that is not a plain number raises nothing.
+		if (!int.TryParse(values[values.Length - 1].Replace("Line:", ""), out @line)) {
+			return;
+		}
 		// Copied to a local so a listener removed between the null test and the call cannot cause
 		// a NullReferenceException.
 		LocationHandler eventHandler = this.TaskSelected;

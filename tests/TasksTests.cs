@@ -16,6 +16,8 @@ public class TasksTests : IDisposable {
 		_tasks.AddTask("Fix parser", "File:Main.cs,Line:12");
 		_tasks.AddTask("Write docs");
 		_tasks.AddTask("Check build", "File:Build.cs");
+		_tasks.AddTask("Fix comma", "File:My,Docs.cs,Line:3");
+		_tasks.AddTask("Bad line", "File:Main.cs,Line:x");
 	}
 	public void Dispose() {
 		_form.Dispose();
@@ -24,7 +26,7 @@ public class TasksTests : IDisposable {
 	[Fact]
 	public void AddsAndClearsTasks() {
 		ListView.ListViewItemCollection items = _tasks.ListView1.Items;
-		Assert.Equal(3, items.Count);
+		Assert.Equal(5, items.Count);
 		Assert.Equal("Fix parser", items[0].Text);
 		Assert.Equal("File:Main.cs,Line:12", items[0].SubItems[1].Text);
 		Assert.Equal("Write docs", items[1].Text);
@@ -39,11 +41,11 @@ public class TasksTests : IDisposable {
 		_tasks.TaskSelected += delegate (string fileName, int lineNumber) {
 			selected.Add(fileName + "@" + lineNumber);
 		};
-		for (int i = 0; i < 3; i++) {
+		for (int i = 0; i < 5; i++) {
 			_tasks.ListView1.SelectedItems.Clear();
 			_tasks.ListView1.Items[i].Selected = true;
 			_tasks.List_Clicked(_tasks.ListView1, EventArgs.Empty);
 		}
-		Assert.Equal(new string[]{"Main.cs@12"}, selected);
+		Assert.Equal(new string[]{"Main.cs@12", "My,Docs.cs@3"}, selected);
 	}
 }
