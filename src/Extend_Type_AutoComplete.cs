@@ -25,7 +25,7 @@ public class Extend_Type_AutoComplete {
 		PropertyInfo property = null;
 
 		properties =
-			Extend_IList__T__ExtendList.Sorted<PropertyInfo>(Extend_IEnumerable__T__ExtendIEnumerable.ToList<PropertyInfo>((IEnumerable<PropertyInfo>)_lh_this.GetProperties()), delegate (PropertyInfo a, PropertyInfo b) {
+			Extend_IList__T__ExtendList.Sorted<PropertyInfo>(Extend_IEnumerable__T__ExtendIEnumerable.ToList<PropertyInfo>(_lh_this.GetProperties()), delegate (PropertyInfo a, PropertyInfo b) {
 				return a.Name.CompareTo( b.Name );
 			});
 
@@ -62,7 +62,7 @@ public class Extend_Type_AutoComplete {
 		// Static members sit one level deeper, under the "shared" header.
 		indent = @isStatic ? "        " : "    ";
 
-		methods = Extend_IList__T__ExtendList.Sorted<MethodInfo>(Extend_IEnumerable__T__ExtendIEnumerable.ToList<MethodInfo>((IEnumerable<MethodInfo>)_lh_this.GetMethods()), delegate (MethodInfo a, MethodInfo b) {
+		methods = Extend_IList__T__ExtendList.Sorted<MethodInfo>(Extend_IEnumerable__T__ExtendIEnumerable.ToList<MethodInfo>(_lh_this.GetMethods()), delegate (MethodInfo a, MethodInfo b) {
 					return a.Name.CompareTo( b.Name );
 				});
 		firstMethod = true;
